@@ -1,0 +1,9 @@
+namespace Configurator.Model
+{
+    public class ConnectedDevice
+    {
+        public string Firmware { get; set; }
+
+        public string PortName { get; set; }
+    }
+}
