@@ -13,7 +13,7 @@ namespace Configurator.Logic
         {
             var ports = SerialPort.GetPortNames();
 
-            var command = CommandGenerator.GetCommand(Interface.Command.GetInfo);
+            var command = CommandGenerator.GetCommand(Interface.Command.DEVICE_INFO);
 
             foreach (var port in ports)
             {

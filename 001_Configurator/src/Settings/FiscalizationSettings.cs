@@ -43,7 +43,7 @@ namespace Configurator.Settings
 
         public byte[] ToBytesArray()
         {
-            return (new List<byte> {  (byte)Cell.FISCALIZATION,
+            return (new List<byte> {  (byte)SettingsType.Fiscalization,
                                         (byte)FiscalizationType,
                                         (byte)CashregisterType,
                                         (byte)CashregisterPort,

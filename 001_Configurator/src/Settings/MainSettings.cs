@@ -42,12 +42,12 @@ namespace Configurator.Settings
 
     public bool SelfValidation()
     {
-      if (Manufacturer == VendingMachineManufacturerEnum.NONE) return false;
-      if (Protocol == ProtocolTypeEnum.NONE) return false;
-      if (SaleEventCatch == SaleEventCatchTypeEnum.NONE) return false;
-      if ((Protocol == ProtocolTypeEnum.MDB) && (SaleEventCatch != SaleEventCatchTypeEnum.INTERNAL)) return false;
-      if ((Protocol == ProtocolTypeEnum.ExecutiveMDB) && (SaleEventCatch != SaleEventCatchTypeEnum.INTERNAL)) return false;
-      if ((SaleEventCatch == SaleEventCatchTypeEnum.AUDIT) && Audit == AuditTypeEnum.NONE) return false;
+      if (Manufacturer == VendingMachineManufacturerEnum.None) return false;
+      if (Protocol == ProtocolTypeEnum.None) return false;
+      if (SaleEventCatch == SaleEventCatchTypeEnum.None) return false;
+      if ((Protocol == ProtocolTypeEnum.MDB) && (SaleEventCatch != SaleEventCatchTypeEnum.EventInBus)) return false;
+      if ((Protocol == ProtocolTypeEnum.ExecutiveMDB) && (SaleEventCatch != SaleEventCatchTypeEnum.EventInBus)) return false;
+      if ((SaleEventCatch == SaleEventCatchTypeEnum.Audit) && Audit == AuditTypeEnum.None) return false;
       return true;
     }
 

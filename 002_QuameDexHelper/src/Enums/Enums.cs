@@ -74,6 +74,38 @@ namespace QuameDex.Helper.Enums
         Azkoyen = 20,            // Azkoyen
         [Description("DI-Group")]
         DIGroup = 21,            // DI-Group
+        [Description("MDB")]
+        Mdb = 22,                // MDB
+        [Description("Nuova")]
+        Nuova = 23,              // Nuova
+        [Description("Cafe")]
+        Cafe = 24,               // Cafe
+        [Description("Sagoma LeiSa")]
+        SagomaLeisa = 25,        // Sagoma LeiSa
+        [Description("EVD")]
+        Evd = 26,                // EVD
+        [Description("EVA")]
+        Eva = 27,                // EVA
+        [Description("Ubwerk")]
+        Ubwerk = 28,             // Ubwerk
+        [Description("DyDo")]
+        Dydo = 29,               // DyDo
+        [Description("Hongbaoshi")]
+        Hongbaoshi = 30,         // Hongbaoshi
+        [Description("Sielaff")]
+        Sielaff = 31,            // Sielaff
+        [Description("Datakill")]
+        Datakill = 32,           // Datakill
+        [Description("Bistop Vending")]
+        BistopVending = 33,      // Bistop Vending
+        [Description("Automatico")]
+        Automatico = 34,         // Automatico
+        [Description("Fastsnacks")]
+        Fastsnacks = 35,         // Fastsnacks
+        [Description("Broketa")]
+        Broketa = 36,            // Broketa
+        [Description("Unicora")]
+        Unicora = 37,            // Unicora
         [Description("Неизвестный")]
         Unknown = 255            // Неизвестный
     }

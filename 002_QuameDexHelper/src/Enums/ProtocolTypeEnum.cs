@@ -30,5 +30,11 @@ namespace QuameDex.Helper.Enums
         /// </summary>
         [Description("MDB")]
         MDB = 3,
+
+        /// <summary>
+        /// Executive MDB
+        /// </summary>
+        [Description("Executive MDB")]
+        ExecutiveMDB = 4,
     }
 }

@@ -38,6 +38,11 @@ namespace QuameDex.Helper.FTP
             this.Code = code;
         }
 
+        public FTPException(FTPErrorTypeEnum type)
+            : this((int)type)
+        {
+        }
+
         public String Message
         {
             get
