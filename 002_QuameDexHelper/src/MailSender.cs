@@ -1,11 +1,13 @@
 /*
- * Sends an e-mail to one recipient through a fixed SMTP server with SSL, either with a text body
+ * Sends an e-mail to one recipient through the provider's SMTP server with SSL, either with a text body
  * or with a string turned into an in-memory file attachment. Both overloads build the message the
- * same way: the sender, server, port and credentials come from the class constants, and a fixed
+ * same way: the sender and credentials come from the class constants, the server and port from the
+ * calling program's appSettings (the provider's as defaults), and a fixed
  * DKIM-Signature header is added. One hard-coded recipient address is skipped, and the method
  * returns without sending anything.
  */
 using System;
+using System.Configuration;
 using System.Net.Mail;
 using System.Net;
 using System.IO;
@@ -18,14 +20,14 @@ namespace QuameDex.Helper
     public static class MailSender
     {
         /// <summary>
-        /// Почтовый хост
+        /// Почтовый хост (appSettings "MailSender.Host")
         /// </summary>
-        private const string Host = "smtp.yandex.ru";
+        private static readonly string Host = ConfigurationManager.AppSettings["MailSender.Host"] ?? "smtp.yandex.ru";
 
         /// <summary>
-        /// Почтовый порт
+        /// Почтовый порт (appSettings "MailSender.Port")
         /// </summary>
-        private const int Port = 25;
+        private static readonly int Port = int.Parse(ConfigurationManager.AppSettings["MailSender.Port"] ?? "25");
 
         /// <summary>
         /// Адрес для исходящей корреспонденции

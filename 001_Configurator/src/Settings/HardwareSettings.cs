@@ -52,7 +52,7 @@ namespace Configurator.Settings
       var list = new List<PortEnum>();
       if (Display) list.Add(DisplayPort);
       if (CardReader && list.Contains(CardReaderPort)) return false;
-      list.Add(CardReaderPort);
+      if (CardReader) list.Add(CardReaderPort);
       if (OuterController && list.Contains(OuterControllerPort)) return false;
       return true;
     }

@@ -192,6 +192,12 @@ namespace QuameDex.Helper.FTP
                 // UnknownSendError.
                 ftpClient.SendFile(local, remote, FTPFileTransferType.Binary);
             }
+            catch (FTPException)
+            {
+                // As in ChangeDirectory: ConnectionNotFound passes unchanged instead of becoming
+                // UnknownSendError.
+                throw;
+            }
             catch (Exception exc)
             {
                 if (exc.Message.Contains("550"))
