@@ -188,8 +188,8 @@ namespace QuameDex.Helper.FTP
                 }
 
                 // The transfer is always binary, so the file bytes arrive unchanged; a message
-                // containing 550 maps to FileNotFoundException and any other failure to
-                // UnknownSendError.
+                // containing 550 maps to FileNotFoundException and any other failure of the
+                // transfer to UnknownSendError.
                 ftpClient.SendFile(local, remote, FTPFileTransferType.Binary);
             }
             catch (FTPException)
