@@ -40,18 +40,20 @@ namespace Tests.Configurator
             };
         }
 
+        static byte[] Body(byte[] bytes, SettingsType type)
+        {
+            Assert.Equal((byte)type, bytes[0]);
+            return bytes.Skip(1).ToArray();
+        }
+
         [Fact]
         public void BlocksStartWithTheirTypeAndReadBackEveryField()
         {
             var main = ValidMain();
-            var mainBytes = main.ToBytesArray();
-            Assert.Equal((byte)SettingsType.Main, mainBytes[0]);
-            PropertyAssert.Equal(main, new MainSettings(mainBytes.Skip(1).ToArray()));
+            PropertyAssert.Equal(main, new MainSettings(Body(main.ToBytesArray(), SettingsType.Main)));
 
             var hardware = Hardware();
-            var hardwareBytes = hardware.ToBytesArray();
-            Assert.Equal((byte)SettingsType.Hardware, hardwareBytes[0]);
-            PropertyAssert.Equal(hardware, new HardwareSettings(hardwareBytes.Skip(1).ToArray()));
+            PropertyAssert.Equal(hardware, new HardwareSettings(Body(hardware.ToBytesArray(), SettingsType.Hardware)));
 
             var fiscalization = new FiscalizationSettings
             {
@@ -61,19 +63,13 @@ namespace Tests.Configurator
                 FiscalFarmWorkMode = FiscalizationWorkModeTypeEnum.Hard, FiscalFarmTaxType = TaxTypeEnum.NoTax,
                 FiscalFarmDeferredFiscalization = DeferredFiscalizationEnum.NotUsed
             };
-            var fiscalizationBytes = fiscalization.ToBytesArray();
-            Assert.Equal((byte)SettingsType.Fiscalization, fiscalizationBytes[0]);
-            PropertyAssert.Equal(fiscalization, new FiscalizationSettings(fiscalizationBytes.Skip(1).ToArray()));
+            PropertyAssert.Equal(fiscalization, new FiscalizationSettings(Body(fiscalization.ToBytesArray(), SettingsType.Fiscalization)));
 
             var payment = Payment();
-            var paymentBytes = payment.ToBytesArray();
-            Assert.Equal((byte)SettingsType.Payment, paymentBytes[0]);
-            PropertyAssert.Equal(payment, new PaymentSettings(paymentBytes.Skip(1).ToArray()));
+            PropertyAssert.Equal(payment, new PaymentSettings(Body(payment.ToBytesArray(), SettingsType.Payment)));
 
             var cashless = Mpos();
-            var cashlessBytes = cashless.ToBytesArray();
-            Assert.Equal(5, cashlessBytes[0]);
-            PropertyAssert.Equal(cashless, new CashlessSettings(cashlessBytes.Skip(1).ToArray()));
+            PropertyAssert.Equal(cashless, new CashlessSettings(Body(cashless.ToBytesArray(), SettingsType.Cashless)));
         }
 
         internal static PaymentSettings Payment()
