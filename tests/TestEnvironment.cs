@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 
 namespace Tests
 {
@@ -24,6 +26,21 @@ namespace Tests
                 while (!File.Exists(Path.Combine(dir.FullName, "README.md")))
                     dir = dir.Parent;
                 return dir.FullName;
+            }
+        }
+
+        /// <summary>Runs the action under another culture, as on a machine set up that way.</summary>
+        public static void InCulture(string name, Action action)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 

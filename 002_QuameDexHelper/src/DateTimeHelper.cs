@@ -5,6 +5,7 @@
  * NowIsWorkTime reads the same "start-end" time range that InputValidator.IsValidWorkTime checks.
  */
 using System;
+using System.Globalization;
 using QuameDex.Helper;
 
 namespace QuameDex.Helper
@@ -206,16 +207,16 @@ namespace QuameDex.Helper
 
                 string endTime = workTime.Substring(index + 1, workTime.Length - index - 1);
 
-                // Builds "dd.MM.yyyy HH:mm" for today and parses it with the current culture,
-                // which must read the dotted day-first order.
+                // Builds "dd.MM.yyyy HH:mm" for today and parses it with the Russian culture,
+                // which reads the dotted day-first order whatever the current culture is.
                 DateTime startDateTime = DateTime.Parse(DateTime.Now.Day.ToString("D2")
                     + "." + DateTime.Now.Month.ToString("D2")
-                    + "." + DateTime.Now.Year.ToString("D4") + " " + startTime);
+                    + "." + DateTime.Now.Year.ToString("D4") + " " + startTime, CultureInfo.GetCultureInfo("ru-RU"));
 
 
                 DateTime endDateTime = DateTime.Parse(DateTime.Now.Day.ToString("D2")
                     + "." + DateTime.Now.Month.ToString("D2")
-                    + "." + DateTime.Now.Year.ToString("D4") + " " + endTime);
+                    + "." + DateTime.Now.Year.ToString("D4") + " " + endTime, CultureInfo.GetCultureInfo("ru-RU"));
 
                 // Both ends are inclusive at the moment parsed: with "08:00-20:00", 20:00:00
                 // counts as work time but 20:00:30 does not; a range whose start is later than its

@@ -3,6 +3,7 @@
  * day.
  */
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using QuameDex.Helper;
 
@@ -20,9 +21,9 @@ namespace QuameDex.Helper
         /// <returns>True, если строка соотвествует формату, в противно случае - False</returns>
         public static bool IsValidTime(string value)
         {
-            // Matches two-digit hours 00 to 23 and minutes 00 to 59 at the start of the string:
-            // "07:45" passes, while "7:45" and "24:00" fail.
-            Regex regex = new Regex(@"^([0-1]\d|2[0-3])(:[0-5]\d)");
+            // Matches the whole string as two-digit hours 00 to 23 and minutes 00 to 59:
+            // "07:45" passes, while "7:45", "24:00" and "07:45x" fail.
+            Regex regex = new Regex(@"^([0-1]\d|2[0-3])(:[0-5]\d)$");
             return regex.IsMatch(value);
         }
 
@@ -47,12 +48,12 @@ namespace QuameDex.Helper
 
                     if (IsValidTime(startTime) && IsValidTime(endTime))
                     {
-                        // Both times are placed on the same fixed date only so they can be
-                        // compared; the end must be strictly later, so "09:00-09:00" and
-                        // "22:00-06:00" are rejected.
-                        DateTime startDateTime = DateTime.Parse("16.07.1988 " + startTime);
+                        // Both times are placed on the same fixed day-first date, read with the
+                        // Russian culture, only so they can be compared; the end must be strictly
+                        // later, so "09:00-09:00" and "22:00-06:00" are rejected.
+                        DateTime startDateTime = DateTime.Parse("16.07.1988 " + startTime, CultureInfo.GetCultureInfo("ru-RU"));
 
-                        DateTime endDateTime = DateTime.Parse("16.07.1988 " + endTime);
+                        DateTime endDateTime = DateTime.Parse("16.07.1988 " + endTime, CultureInfo.GetCultureInfo("ru-RU"));
 
                         return endDateTime > startDateTime;
                     }

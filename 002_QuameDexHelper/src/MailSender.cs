@@ -1,8 +1,8 @@
 /*
  * Sends an e-mail to one recipient through the provider's SMTP server with SSL, either with a text body
  * or with a string turned into an in-memory file attachment. Both overloads build the message the
- * same way: the sender and credentials come from the class constants, the server and port from the
- * calling program's appSettings (the provider's as defaults), and a fixed
+ * same way: the sender comes from the class constant, the password from the calling program's
+ * appSettings, the server and port from there too (the provider's as defaults), and a fixed
  * DKIM-Signature header is added. One hard-coded recipient address is skipped, and the method
  * returns without sending anything.
  */
@@ -35,9 +35,9 @@ namespace QuameDex.Helper
         private const string EMail = "online@mail.example";
 
         /// <summary>
-        /// Пароль к адресу
+        /// Пароль к адресу (appSettings "MailSender.Password")
         /// </summary>
-        private const string Password = "<smtp-password>";
+        private static readonly string Password = ConfigurationManager.AppSettings["MailSender.Password"];
 
         /// <summary>
         /// Отправляет e-mail сообщение без вложения
@@ -54,9 +54,8 @@ namespace QuameDex.Helper
                 return;
             }
             using (var message = new MailMessage())
+            using (var smtp = new SmtpClient(Host, Port))
             {
-                var smtp = new SmtpClient(Host, Port);
-
                 message.From = new MailAddress(EMail);
 
                 // MailAddressCollection parses the string and throws FormatException if the
@@ -69,7 +68,7 @@ namespace QuameDex.Helper
 
                 message.Headers.Add("DKIM-Signature", "v=DKIM1; k=rsa; t=s; p=MIGfMA0GCSqGSIb3DQEBAQUAA4GNADCBiQKBgQDZGcNwbacZcbnCMmTP885QWiZEEy+VQmCC2NCHqtVjA5dq/7aX/1XJ9PdHMBsze6i6nW6eQSt+oYDAfNrLE7DBvjWMwmKP2yOqsbGh88UUooR81aCzGKXt1two7CPfP2Iv4M/HB28c3ToxwS8IIWjvOFVXTJv1C4X+QGmS2rjsUwIDAQAB");
 
-                // The credentials are the sender address and the password constant, so every
+                // The credentials are the sender address and the configured password, so every
                 // message authenticates as the same mailbox.
                 smtp.Credentials = new NetworkCredential(EMail, Password);
 
@@ -97,9 +96,8 @@ namespace QuameDex.Helper
                 return;
             }
             using (var message = new MailMessage())
+            using (var smtp = new SmtpClient(Host, Port))
             {
-                var smtp = new SmtpClient(Host, Port);
-
                 message.From = new MailAddress(EMail);
 
                 message.To.Add(address);

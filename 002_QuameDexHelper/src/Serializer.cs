@@ -62,11 +62,14 @@ namespace QuameDex.Helper
             {
                 throw new FileNotFoundException(String.Format("Файл {0} не найден", path));
             }
-            using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+            lock (locker)
             {
-                // The deserialized object replaces Instance without taking the lock that Serialize
-                // uses.
-                Instance = (T)serializer.Deserialize(fs);
+                using (var fs = new FileStream(path, FileMode.Open, FileAccess.Read))
+                {
+                    // The deserialized object replaces Instance under the lock that Serialize
+                    // uses, so it never reads a half-written file.
+                    Instance = (T)serializer.Deserialize(fs);
+                }
             }
         }
     }

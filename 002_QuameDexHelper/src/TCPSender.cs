@@ -1,7 +1,7 @@
 /*
  * Connects to the address and port stored at construction, writes the request encoded in the
- * system default code page and decodes the reply as UTF-8. Each Send opens and closes its own
- * connection, and any failure returns an empty string.
+ * system default code page once and decodes the reply as UTF-8, read until the server closes the
+ * connection. Each Send opens and closes its own connection, and any failure returns an empty string.
  */
 using System;
 using System.Text;
@@ -55,21 +55,29 @@ namespace QuameDex.Helper
 
                 using (NetworkStream stream = client.GetStream())
                 {
-                    // Each pass writes the request and reads at most 256 bytes; the loop repeats
-                    // only while DataAvailable reports bytes already received on the socket.
+                    // Отправка
+                    byte[] buffer = Encoding.Default.GetBytes(request);
+                    stream.Write(buffer, 0, buffer.Length);
+
+                    // Closing the sending side tells the server that the request is complete.
+                    client.Client.Shutdown(SocketShutdown.Send);
+
+                    // The decoder keeps a character split between two reads until its last bytes
+                    // arrive.
+                    Decoder decoder = Encoding.UTF8.GetDecoder();
+                    char[] chars = new char[Encoding.UTF8.GetMaxCharCount(data.Length)];
+
+                    // Each pass reads at most 256 bytes; the reply may come in several pieces, so
+                    // the loop repeats until the server closes the connection.
                     do
                     {
-                        // Отправка
-                        byte[] buffer = Encoding.Default.GetBytes(request);
-                        stream.Write(buffer, 0, buffer.Length);
-
                         // Чтение
                         bytes = stream.Read(data, 0, data.Length);
                         // Read blocks until at least one byte arrives; a count of 0 means the
                         // server closed the connection and appends nothing.
-                        response.Append(Encoding.UTF8.GetString(data, 0, bytes));
+                        response.Append(chars, 0, decoder.GetChars(data, 0, bytes, chars, 0));
                     }
-                    while (stream.DataAvailable);
+                    while (bytes > 0);
                 }
 
                 client.Close();

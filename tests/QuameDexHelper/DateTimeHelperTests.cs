@@ -52,6 +52,7 @@ namespace Tests.QuameDexHelper
         public void NowIsWorkTimeReadsTheRange()
         {
             Assert.True(DateTimeHelper.NowIsWorkTime("00:00-23:59"));
+            TestEnvironment.InCulture("en-US", () => Assert.True(DateTimeHelper.NowIsWorkTime("00:00-23:59")));
             Assert.False(DateTimeHelper.NowIsWorkTime(DateTime.Now.Hour < 12 ? "13:00-14:00" : "01:00-02:00"));
             Assert.Throws<ArgumentException>(() => DateTimeHelper.NowIsWorkTime("08:00 20:00"));
         }

@@ -16,7 +16,7 @@ namespace Tests.QuameDexHelper
         {
             var error = Assert.Throws<FTPException>(action);
             Assert.Equal((int)expected, error.Code);
-            Assert.Equal(new FTPException((int)expected).Message, error.Message);
+            Assert.Equal(new FTPException((int)expected).Message, ((Exception)error).Message);
         }
 
         [Theory]

@@ -24,6 +24,7 @@ namespace Tests.QuameDexHelper
             Assert.False(InputValidator.IsValidWorkTime("08:00-7:00"));
             Assert.False(InputValidator.IsValidWorkTime(null));
             Assert.False(InputValidator.IsValidWorkTime("08:00 20:00"));
+            TestEnvironment.InCulture("en-US", () => Assert.True(InputValidator.IsValidWorkTime("08:00-20:00")));
         }
     }
 }

@@ -67,7 +67,8 @@ namespace Tests.QuameDexHelper
             // MailSender reads its server once per program: a second program domain gets the refusing one.
             var config = Path.GetTempFileName();
             File.WriteAllText(config, "<configuration><appSettings><add key=\"MailSender.Host\" value=\"127.0.0.1\"/>" +
-                "<add key=\"MailSender.Port\" value=\"" + TestEnvironment.RefusingMailPort + "\"/></appSettings></configuration>");
+                "<add key=\"MailSender.Port\" value=\"" + TestEnvironment.RefusingMailPort + "\"/>" +
+                "<add key=\"MailSender.Password\" value=\"&lt;smtp-password&gt;\"/></appSettings></configuration>");
             var domain = AppDomain.CreateDomain("refusing", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             try
             {

@@ -24,6 +24,7 @@ namespace Tests.QuameDexHelper
             Assert.Throws<ArgumentException>(() => DecimalParser.Parse("два"));
             Assert.True(DecimalParser.IsDecimal("-0,5"));
             Assert.False(DecimalParser.IsDecimal(null));
+            TestEnvironment.InCulture("en-US", () => Assert.Equal(1.5m, DecimalParser.Parse("1.5")));
         }
 
         [Fact]
@@ -58,6 +59,8 @@ namespace Tests.QuameDexHelper
 
             Assert.Equal("1;b=2", new StringParser("a=1;b=2;hash=ff").GetLastValue("a"));
             Assert.Null(new StringParser("a=1").GetLastValue("b"));
+            Assert.Equal("1;b=2", new StringParser("a=1;b=2").GetLastValue("a"));
+            Assert.Equal("", new StringParser("a=").GetLastValue("a"));
         }
     }
 }

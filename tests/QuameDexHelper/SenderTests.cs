@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using QuameDex.Helper;
 using Xunit;
@@ -78,11 +79,12 @@ namespace Tests.QuameDexHelper
         }
 
         [Fact]
-        public void TcpSendReturnsTheReplyOrEmptyWithNoServer()
+        public void TcpSendReturnsTheWholeReplyOrEmptyWithNoServer()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            var text = "ОК;" + string.Concat(Enumerable.Repeat("sale;", 70));
             var server = Task.Run(() =>
             {
                 using (var client = listener.AcceptTcpClient())
@@ -90,13 +92,26 @@ namespace Tests.QuameDexHelper
                     var stream = client.GetStream();
                     var buffer = new byte[256];
                     var received = Encoding.UTF8.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
-                    var reply = Encoding.UTF8.GetBytes("ОК;" + received);
-                    stream.Write(reply, 0, reply.Length);
+                    // The reply, longer than one read, comes in two pieces with a pause between.
+                    var reply = Encoding.UTF8.GetBytes(text);
+                    stream.Write(reply, 0, 300);
+                    Thread.Sleep(300);
+                    stream.Write(reply, 300, reply.Length - 300);
+                    // Whatever else the client sends before it closes.
+                    stream.ReadTimeout = 1000;
+                    try
+                    {
+                        for (int count; (count = stream.Read(buffer, 0, buffer.Length)) > 0; )
+                            received += Encoding.UTF8.GetString(buffer, 0, count);
+                    }
+                    catch (IOException)
+                    {
+                    }
                     return received;
                 }
             });
 
-            Assert.Equal("ОК;PING;id=7", new TCPSender("127.0.0.1", port).Send("PING;id=7"));
+            Assert.Equal(text, new TCPSender("127.0.0.1", port).Send("PING;id=7"));
             Assert.Equal("PING;id=7", server.Result);
             listener.Stop();
 

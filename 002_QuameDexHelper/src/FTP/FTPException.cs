@@ -43,7 +43,7 @@ namespace QuameDex.Helper.FTP
         {
         }
 
-        public String Message
+        public override String Message
         {
             get
             {

@@ -1,9 +1,10 @@
 /*
  * Parses decimal text written with either a dot or a comma as the separator. It tries a comma
- * first and then a dot, so whichever one the current culture accepts succeeds. IsDecimal turns any
- * failure into false.
+ * first and then a dot, so whichever one the current culture accepts succeeds; group separators are
+ * not allowed, so a comma is never read as one. IsDecimal turns any failure into false.
  */
 using System;
+using System.Globalization;
 
 namespace QuameDex.Helper.Parsers
 {
@@ -14,13 +15,13 @@ namespace QuameDex.Helper.Parsers
             decimal result = decimal.MinValue;
             try
             {
-                result = decimal.Parse(value.Replace(".", ","));
+                result = decimal.Parse(value.Replace(".", ","), NumberStyles.Number & ~NumberStyles.AllowThousands);
             }
             catch
             {
                 try
                 {
-                    result = decimal.Parse(value.Replace(",", "."));
+                    result = decimal.Parse(value.Replace(",", "."), NumberStyles.Number & ~NumberStyles.AllowThousands);
                 }
                 catch
                 {

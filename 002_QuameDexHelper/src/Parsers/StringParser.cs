@@ -2,7 +2,8 @@
  * Reads values from a flat "name=value;name=value" string that is stored when the parser is built.
  * GetParamValue accepts a name only at the very start or right after a ';', and returns the text
  * up to the next ';' or the end. GetLastValue takes everything after the first match of the name
- * up to just before a later "hash=". Both return null when the name is absent or slicing throws.
+ * up to just before a later "hash=", or to the end without one. Both return null when the name is
+ * absent or slicing throws.
  */
 using System;
 
@@ -100,10 +101,10 @@ namespace QuameDex.Helper.Parsers
                 int paramEnd = Source.IndexOf("hash=", paramStart);
                 paramEnd = paramEnd == -1 ? Source.Length : paramEnd;
 
-                // The -1 drops the character just before "hash=", normally the ';'. For a in
-                // "a=1;b=2;hash=x", paramStart 2 and paramEnd 8 give length 5, so the result is
-                // "1;b=2".
-                int start = paramEnd - paramStart - 1;
+                // With "hash=" the -1 drops the character just before it, normally the ';'. For a
+                // in "a=1;b=2;hash=x", paramStart 2 and paramEnd 8 give length 5, so the result is
+                // "1;b=2"; without "hash=" the value runs to the end.
+                int start = paramEnd - paramStart - (paramEnd == Source.Length ? 0 : 1);
 
                 value = Source.Substring(paramStart, start);
             }
