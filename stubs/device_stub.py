@@ -1,12 +1,14 @@
 """Stand-in for the telemetry device (hardware, not rebuilt): answers its serial protocol on one end
 of a pty pair. Frame: B6 29, length (high, low) of command byte + data, command, data, then
 CRC-16/CCITT (poly 0x1021, start 0xFFFF) of length..data, low byte first. DEVICE_INFO (0x17) is
-answered with status 0 and the firmware text in code page 866; a frame with a bad CRC gets no answer.
+answered with status 0 and the firmware text in code page 866, a byte every 5 ms as a slow serial line
+carries it; a frame with a bad CRC gets no answer.
 Like a device just switched on, it drops what was sent before it started, then prints "ready".
 Usage: device_stub.py PTY_PATH FIRMWARE_TEXT"""
 import os
 import sys
 import termios
+import time
 
 DEVICE_INFO = 0x17
 
@@ -48,7 +50,9 @@ def main():
         if crc16(request[2:-2]).to_bytes(2, "little") != request[-2:]:
             continue
         if request[4] == DEVICE_INFO:
-            os.write(fd, frame(b"\x00" + firmware.encode("cp866")))
+            for byte in frame(b"\x00" + firmware.encode("cp866")):
+                os.write(fd, bytes([byte]))
+                time.sleep(0.005)
 
 
 if __name__ == "__main__":

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Configurator
 {
@@ -9,13 +10,14 @@ namespace Configurator
             decimal retVal = decimal.MinValue;
             try
             {
-                retVal = decimal.Parse(value.Replace(".", ","));
+                // Group separators are not allowed, so a comma is never read as one
+                retVal = decimal.Parse(value.Replace(".", ","), NumberStyles.Number & ~NumberStyles.AllowThousands);
             }
             catch
             {
                 try
                 {
-                    retVal = decimal.Parse(value.Replace(",", "."));
+                    retVal = decimal.Parse(value.Replace(",", "."), NumberStyles.Number & ~NumberStyles.AllowThousands);
                 }
                 catch
                 {

@@ -27,7 +27,7 @@ namespace Configurator
                             portInstance.Write(command, 0, command.Length);
                             Thread.Sleep(TimeSpan.FromMilliseconds(500));
                             buff = new byte[portInstance.BytesToRead];
-                            portInstance.Read(buff, 0, portInstance.BytesToRead);
+                            portInstance.Read(buff, 0, buff.Length);
                             if (ResponseParser.IsValid(buff))
                             {
                                 byte[] data = ResponseParser.GetData(buff);
@@ -38,16 +38,19 @@ namespace Configurator
                                     command = CommandGenerator.GetCommand(Command.ReadMachineStatus);
                                     portInstance.Write(command, 0, command.Length);
                                     DateTime tmp = DateTime.Now;
-                                    while (portInstance.BytesToRead == 0)
+                                    int received = 0;
+                                    // The status may come in pieces: waits until none come for 100 ms
+                                    while (portInstance.BytesToRead == 0 || portInstance.BytesToRead != received)
                                     {
                                         if (DateTime.Now.Subtract(tmp) > TimeSpan.FromSeconds(10))
                                         {
                                             break;
                                         }
+                                        received = portInstance.BytesToRead;
                                         Thread.Sleep(100);
                                     }
                                     buff = new byte[portInstance.BytesToRead];
-                                    portInstance.Read(buff, 0, portInstance.BytesToRead);
+                                    portInstance.Read(buff, 0, buff.Length);
                                     if (ResponseParser.IsValid(buff))
                                     {
                                         data = ResponseParser.GetData(buff);
@@ -66,7 +69,11 @@ namespace Configurator
                             }
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        // An error after the machine was found keeps that port: the search ends
+                        if (result.IsFinded) break;
+                    }
                 }
             }
             return result;

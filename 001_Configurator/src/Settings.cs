@@ -149,10 +149,10 @@ i++;
 while(array[i]!=0){btag1034.Add(array[i]);i++;}
 DocumentName=Encoding.GetEncoding(1251).GetString(btag1033.ToArray());
 DocumentNumber=Encoding.GetEncoding(1251).GetString(btag1034.ToArray());
-DocumentDate=(uint)array[++i]<<24;
-DocumentDate+=(uint)array[++i]<<16;
+DocumentDate=array[++i];
 DocumentDate+=(uint)array[++i]<<8;
-DocumentDate+=array[++i];
+DocumentDate+=(uint)array[++i]<<16;
+DocumentDate+=(uint)array[++i]<<24;
 }
 public byte[] ToByteArray(){
 var result=new List<byte>();
@@ -208,8 +208,8 @@ IpAddress=Encoding.GetEncoding(1251).GetString(tag1022.ToArray());
 Port=Encoding.GetEncoding(1251).GetString(tag1023.ToArray());
 Name=Encoding.GetEncoding(1251).GetString(tag1024.ToArray());
 EMail=Encoding.GetEncoding(1251).GetString(tag1041.ToArray());
-Timer=(short)(array[++i]<<8);
-Timer+=(short)(array[++i]);
+Timer=(short)(array[++i]);
+Timer+=(short)(array[++i]<<8);
 }
 
 public byte[] ToByteArray(){

@@ -29,8 +29,11 @@ namespace Configurator
         {
             if (!File.Exists(path))
                 throw new FileNotFoundException(string.Format("Файл {0} не найден", path));
-            using (FileStream reader = new FileStream(path, FileMode.Open, FileAccess.Read))
-                Instance = (T)serializer.Deserialize(reader);
+            lock (locker)
+            {
+                using (FileStream reader = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    Instance = (T)serializer.Deserialize(reader);
+            }
         }
     }
 }

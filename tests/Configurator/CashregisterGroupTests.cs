@@ -58,25 +58,19 @@ namespace Tests.Configurator
         }
 
         [Fact]
-        public void OfdTimerIsWrittenLowByteFirstAndReadHighByteFirst()
+        public void OfdTimerIsWrittenAndReadLowByteFirst()
         {
             var ofd = new OFD { IpAddress = "a", Port = "1", Name = "н", EMail = "e", Timer = 0x0102 };
             Assert.Equal(new byte[] { (byte)SettingsGroup.OFD, 0x61, 0, 0x31, 0, 0xED, 0, 0x65, 0, 0x02, 0x01 }, ofd.ToByteArray());
-
-            var read = new OFD(new byte[] { 0x61, 0, 0x31, 0, 0xED, 0, 0x65, 0, 0x02, 0x01 });
-            Assert.Equal(0x0201, read.Timer);
-            Assert.Equal("н", read.Name);
+            PropertyAssert.Equal(ofd, new OFD(Body(ofd.ToByteArray(), SettingsGroup.OFD)));
         }
 
         [Fact]
-        public void CorrectionDateIsWrittenLowByteFirstAndReadHighByteFirst()
+        public void CorrectionDateIsWrittenAndReadLowByteFirst()
         {
             var correction = new CorrectionBase { DocumentName = "Акт", DocumentNumber = "7", DocumentDate = 0x01020304 };
             Assert.Equal(new byte[] { (byte)SettingsGroup.Correction, 0xC0, 0xEA, 0xF2, 0, 0x37, 0, 0x04, 0x03, 0x02, 0x01 }, correction.ToByteArray());
-
-            var read = new CorrectionBase(new byte[] { 0xC0, 0xEA, 0xF2, 0, 0x37, 0, 0x04, 0x03, 0x02, 0x01 });
-            Assert.Equal(0x04030201u, read.DocumentDate);
-            Assert.Equal("Акт", read.DocumentName);
+            PropertyAssert.Equal(correction, new CorrectionBase(Body(correction.ToByteArray(), SettingsGroup.Correction)));
         }
     }
 }

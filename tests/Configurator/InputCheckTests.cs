@@ -52,6 +52,7 @@ namespace Tests.Configurator
             Assert.Throws<ArgumentException>(() => DecimalParser.Parse("один"));
             Assert.True(DecimalParser.IsDecimal("-3,5"));
             Assert.False(DecimalParser.IsDecimal("3,5,1"));
+            TestEnvironment.InCulture("en-US", () => Assert.Equal(1.5m, DecimalParser.Parse("1.5")));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Configurator.Logic
                             continue;
 
                         var buffer = new byte[serialPort.BytesToRead];
-                        serialPort.Read(buffer, 0, serialPort.BytesToRead);
+                        serialPort.Read(buffer, 0, buffer.Length);
 
                         if (!ResponseParser.IsValid(buffer))
                             continue;
