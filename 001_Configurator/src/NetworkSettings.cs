@@ -46,7 +46,7 @@ namespace Configurator
         {
             var list = new List<byte>();
 
-            list.Add((byte)9);
+            list.Add((byte)SettingsGroup.NetworkSettings);
             list.Add((byte)ConnectionType);
             list.Add((byte)(DHCP ? 1 : 0));
 

@@ -23,7 +23,7 @@ namespace Configurator
         public byte[] ToByteArray()
         {
             return new List<byte>(new byte[] {
-                0x05,
+                (byte)SettingsGroup.PaySettings,
                 (byte)this.Caclulation,
                 (byte)this.Sign,
                 (byte)this.Tax,

@@ -70,7 +70,7 @@ namespace Configurator
         public byte[] ToByteArray()
         {
             List<byte> buff = new List<byte>();
-            buff.Add(0);
+            buff.Add((byte)SettingsGroup.Requisites);
 
             buff.AddRange(Encoding.GetEncoding(1251).GetBytes(this.Organization));
             buff.Add(0x00);

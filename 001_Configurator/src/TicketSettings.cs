@@ -111,7 +111,7 @@ namespace Configurator
         {
             var list = new List<byte>();
 
-            list.Add((byte)11);
+            list.Add((byte)SettingsGroup.TicketSettings);
             list.Add(IsTicketMode ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(CompanyId));

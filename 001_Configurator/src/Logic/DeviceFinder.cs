@@ -1,6 +1,5 @@
 using System.IO.Ports;
 using System.Linq;
-using System.Text;
 using Configurator.Helpers;
 using Configurator.Interface;
 using Configurator.Model;
@@ -42,7 +41,7 @@ namespace Configurator.Logic
                         {
                             return new ConnectedDevice
                                 {
-                                        Firmware = Encoding.GetEncoding(866).GetString(data.Skip(1).Take(data.Length - 1).ToArray()),
+                                        Firmware = Constants.DefaultEncoding.GetString(data.Skip(1).Take(data.Length - 1).ToArray()),
                                         PortName = port
                                 };
                         }

@@ -93,7 +93,7 @@ namespace Configurator.Settings
         public byte[] ToBytesArray()
         {
             List<byte> array = new List<byte>();
-            array.Add((byte)5);
+            array.Add((byte)SettingsType.Cashless);
             array.Add((byte)CashlessType);
             array.Add((byte)Port);
             array.Add((byte)MaxCredit);
