@@ -51,13 +51,13 @@ namespace Configurator
             list.Add((byte)(DHCP ? 1 : 0));
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ip));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Mask));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Gateway));
-            list.Add((byte)0);
+            list.Add(0);
 
             return list.ToArray();
         }

@@ -115,44 +115,44 @@ namespace Configurator
             list.Add(IsTicketMode ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(CompanyId));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(UserLogin));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(UserPassword));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(TicketSeries));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Place));
-            list.Add((byte)0);
+            list.Add(0);
 
             list.Add(Tax);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket1Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket1IsPreferential ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket2Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket2IsPreferential ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket3Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket3IsPreferential ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket4Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket4IsPreferential ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket5Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket5IsPreferential ? (byte)1 : (byte)0);
 
             list.AddRange(Encoding.GetEncoding(1251).GetBytes(Ticket6Price.ToString()));
-            list.Add((byte)0);
+            list.Add(0);
             list.Add(Ticket6IsPreferential ? (byte)1 : (byte)0);
 
             return list.ToArray();

@@ -33,7 +33,7 @@ namespace Configurator.Settings
             List<byte> param = new List<byte>();
             while(array[i]!=0)
             {
-                param.Add((byte)array[i++]);
+                param.Add(array[i++]);
             }
             i++;
             this.ExtraShift = sbyte.Parse(Helpers.Constants.DefaultEncoding.GetString(param.ToArray()));
@@ -41,35 +41,35 @@ namespace Configurator.Settings
             param.Clear();
             while (array[i] != 0)
             {
-                param.Add((byte)array[i++]);
+                param.Add(array[i++]);
             }
             i++;
-            this.Login = (string)Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
+            this.Login = Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
 
             param.Clear();
             while (array[i] != 0)
             {
-                param.Add((byte)array[i++]);
+                param.Add(array[i++]);
             }
             i++;
-            this.Password = (string)Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
+            this.Password = Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
             this.ConnectionType = (Model.ConnectionTypeEnum)array[i++];
 
             param.Clear();
             while (array[i] != 0)
             {
-                param.Add((byte)array[i++]);
+                param.Add(array[i++]);
             }
             i++;
-            this.NetworkName = (string)Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
+            this.NetworkName = Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
 
             param.Clear();
             while (array[i] != 0)
             {
-                param.Add((byte)array[i++]);
+                param.Add(array[i++]);
             }
             i++;
-            this.NetworkPassword = (string)Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
+            this.NetworkPassword = Helpers.Constants.DefaultEncoding.GetString(param.ToArray());
         }
 
         public bool SelfValidation()
@@ -99,21 +99,21 @@ namespace Configurator.Settings
             array.Add((byte)MaxCredit);
             array.Add((byte)(MaxCredit>>8));
             array.AddRange(Helpers.Constants.DefaultEncoding.GetBytes(ExtraShift.ToString()));
-            array.Add((byte)(0x00));
+            array.Add(0x00);
 
             array.AddRange(Helpers.Constants.DefaultEncoding.GetBytes(this.Login));
-            array.Add((byte)(0x00));
+            array.Add(0x00);
 
             array.AddRange(Helpers.Constants.DefaultEncoding.GetBytes(this.Password));
-            array.Add((byte)(0x00));
+            array.Add(0x00);
 
             array.Add((byte)ConnectionType);
 
             array.AddRange(Helpers.Constants.DefaultEncoding.GetBytes(this.NetworkName));
-            array.Add((byte)(0x00));
+            array.Add(0x00);
 
             array.AddRange(Helpers.Constants.DefaultEncoding.GetBytes(this.NetworkPassword));
-            array.Add((byte)(0x00));
+            array.Add(0x00);
             return array.ToArray();
         }
     }

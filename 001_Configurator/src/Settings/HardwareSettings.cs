@@ -30,18 +30,18 @@ namespace Configurator.Settings
       : this()
     {
       int i = 0;
-      Display = array[i++] == 1 ? true : false;
+      Display = array[i++] == 1;
       DisplayType = (DisplayTypeEnum)array[i++];
       DisplayPort = (PortEnum)array[i++];
       DisplayTime = array[i++];
 
-      CardReader = array[i++] == 1 ? true : false;
+      CardReader = array[i++] == 1;
       CardReaderType = (CardReaderTypeEnum)array[i++];
       CardReaderPort = (PortEnum)array[i++];
       CardReaderReserved = (ushort)(array[i++]);
       CardReaderReserved |= (ushort)(array[i++] << 8);
 
-      OuterController = array[i++] == 1 ? true : false;
+      OuterController = array[i++] == 1;
       OuterControllerType = (OuterControllerTypeEnum)array[i++];
       OuterControllerPort = (PortEnum)array[i++];
       OuterControllerMode = array[i++];

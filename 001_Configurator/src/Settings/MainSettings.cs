@@ -66,8 +66,8 @@ namespace Configurator.Settings
         (byte)Audit,
         (byte)SaleEventCatch,
         (byte)WorkMode,
-        (byte)PointPosition,
-        (byte)Factor
+        PointPosition,
+        Factor
       }.ToArray();
     }
   }
