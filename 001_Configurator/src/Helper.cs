@@ -41,18 +41,15 @@ namespace Configurator
 
         public static decimal StringToDecimal(string value)
         {
-            decimal res;
             try
             {
-                res = decimal.Parse(value.Replace(",", "."));
-                return res;
+                return decimal.Parse(value.Replace(",", "."));
             }
             catch
             {
                 try
                 {
-                    res = decimal.Parse(value.Replace(".", ","));
-                    return res;
+                    return decimal.Parse(value.Replace(".", ","));
                 }
                 catch
                 {

@@ -161,15 +161,10 @@ result.AddRange(Encoding.GetEncoding(1251).GetBytes(DocumentName));
 result.Add(0);
 result.AddRange(Encoding.GetEncoding(1251).GetBytes(DocumentNumber));
 result.Add(0);
-byte f=(byte)DocumentDate;
-byte s=(byte)(DocumentDate>>8);
-byte t=(byte)(DocumentDate>>16);
-byte fo=(byte)(DocumentDate>>24);
-
-result.Add(f);
-result.Add(s);
-result.Add(t);
-result.Add(fo);
+result.Add((byte)DocumentDate);
+result.Add((byte)(DocumentDate>>8));
+result.Add((byte)(DocumentDate>>16));
+result.Add((byte)(DocumentDate>>24));
 return result.ToArray();
 }
 }
@@ -214,8 +209,6 @@ Timer+=(short)(array[++i]<<8);
 
 public byte[] ToByteArray(){
 var result=new List<byte>();
-byte t2=(byte)Timer;
-byte t1=(byte)(Timer>>8);
 result.Add((byte)SettingsGroup.OFD);
 result.AddRange(Encoding.GetEncoding(1251).GetBytes(IpAddress));
 result.Add(0);
@@ -225,8 +218,8 @@ result.AddRange(Encoding.GetEncoding(1251).GetBytes(Name));
 result.Add(0);
 result.AddRange(Encoding.GetEncoding(1251).GetBytes(EMail));
 result.Add(0);
-result.Add(t2);
-result.Add(t1);
+result.Add((byte)Timer);
+result.Add((byte)(Timer>>8));
 return result.ToArray();
 }
 }

@@ -86,8 +86,7 @@ namespace QuameDex.Helper
                 int readed = reader.Read(buffer, 0, 0x100);
                 while (readed > 0)
                 {
-                    var current = new string(buffer, 0, readed);
-                    result += current;
+                    result += new string(buffer, 0, readed);
                     readed = reader.Read(buffer, 0, 0x100);
                 }
             }

@@ -53,10 +53,9 @@ namespace QuameDex.Helper
         public static bool VerifyMD5Hash(string sourceString, string hash)
         {
             string newHash = GetMD5Hash(sourceString).ToLower();
-            StringComparer comparer = StringComparer.OrdinalIgnoreCase;
             // The comparison ignores case, so an uppercase expected hash still matches; a null
             // hash compares below any string and gives false.
-            return comparer.Compare(hash, newHash) == 0;
+            return StringComparer.OrdinalIgnoreCase.Compare(hash, newHash) == 0;
         }
     }
 }

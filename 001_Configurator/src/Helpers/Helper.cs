@@ -68,18 +68,15 @@ namespace Configurator.Helpers
 
     public static decimal StringToDecimal(string value)
     {
-      decimal result;
       try
       {
-        result = decimal.Parse(value.Replace(",", "."));
-        return result;
+        return decimal.Parse(value.Replace(",", "."));
       }
       catch
       {
         try
         {
-          result = decimal.Parse(value.Replace(".", ","));
-          return result;
+          return decimal.Parse(value.Replace(".", ","));
         }
         catch
         {

@@ -7,8 +7,7 @@ namespace Configurator.Interface
         static readonly byte[] START_BYTES = new byte[] { 0xB6, 0x29 };
         public static byte[] GetCommand(Command command)
         {
-            byte[] data = new byte[0];
-            return GetCommand(command, data);
+            return GetCommand(command, new byte[0]);
         }
 
         public static byte[] GetCommand(Command command, byte[] data)
