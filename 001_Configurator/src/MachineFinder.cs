@@ -37,12 +37,12 @@ namespace Configurator
                                     result.PortName = port;
                                     command = CommandGenerator.GetCommand(Command.ReadMachineStatus);
                                     portInstance.Write(command, 0, command.Length);
-                                    DateTime tmp = DateTime.Now;
+                                    DateTime waitStart = DateTime.Now;
                                     int received = 0;
                                     // The status may come in pieces: waits until none come for 100 ms
                                     while (portInstance.BytesToRead == 0 || portInstance.BytesToRead != received)
                                     {
-                                        if (DateTime.Now.Subtract(tmp) > TimeSpan.FromSeconds(10))
+                                        if (DateTime.Now.Subtract(waitStart) > TimeSpan.FromSeconds(10))
                                         {
                                             break;
                                         }

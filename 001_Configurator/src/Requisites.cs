@@ -20,7 +20,7 @@ namespace Configurator
 
         public Requisites(byte[] array)
         {
-            List<byte> text = new List<byte>();
+            List<byte> organization = new List<byte>();
             List<byte> tin = new List<byte>();
             List<byte> address = new List<byte>();
             List<byte> place = new List<byte>();
@@ -29,7 +29,7 @@ namespace Configurator
             int i = 0;
             for (;array[i] != 0; i++)
             {
-                text.Add(array[i]);
+                organization.Add(array[i]);
             }
             i++;
             for (; array[i] != 0; i++)
@@ -57,7 +57,7 @@ namespace Configurator
                 ofdTin.Add(array[i]);
             }
 
-            this.Organization = Encoding.GetEncoding(1251).GetString(text.ToArray());
+            this.Organization = Encoding.GetEncoding(1251).GetString(organization.ToArray());
             this.TYN = Encoding.GetEncoding(1251).GetString(tin.ToArray()).TrimEnd();
             this.Address = Encoding.GetEncoding(1251).GetString(address.ToArray());
             this.Place = Encoding.GetEncoding(1251).GetString(place.ToArray());

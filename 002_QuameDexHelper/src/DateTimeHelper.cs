@@ -138,19 +138,19 @@ namespace QuameDex.Helper
 
                 // Here daysAgo lies between 2 and 31: 21 and 31 take "день", 2 to 4 and 22 to 24
                 // take "дня", and the rest take "дней", so 25 gives "25 дней назад".
-                string word1 = "дней";
+                string dayWord = "дней";
 
                 if (daysAgo == 21 || daysAgo == 31)
                 {
-                    word1 = "день";
+                    dayWord = "день";
                 }
 
                 if (daysAgo == 2 || daysAgo == 3 || daysAgo == 4 || daysAgo == 22 || daysAgo == 23 || daysAgo == 24)
                 {
-                    word1 = "дня";
+                    dayWord = "дня";
                 }
 
-                return String.Format("{0} {1} назад", daysAgo, word1);
+                return String.Format("{0} {1} назад", daysAgo, dayWord);
             }
 
             // Меньше 1 часа назад

@@ -53,11 +53,11 @@ namespace Configurator.Helpers
       return true;
     }
 
-    public static bool IsValidaDate(int day, int mount, int year)
+    public static bool IsValidaDate(int day, int month, int year)
     {
       try
       {
-        new DateTime(year, mount, day);
+        new DateTime(year, month, day);
         return true;
       }
       catch

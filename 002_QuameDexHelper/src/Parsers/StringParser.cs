@@ -70,11 +70,10 @@ namespace QuameDex.Helper.Parsers
                 int paramEnd = Source.IndexOf(';', paramStart);
                 paramEnd = paramEnd == -1 ? Source.Length : paramEnd;
 
-                // start holds the value's length, not a position. For x in "x=12;y=3", paramStart
-                // is 2 and paramEnd is 4, so Substring returns "12".
-                int start = paramEnd - paramStart;
+                // For x in "x=12;y=3", paramStart is 2 and paramEnd is 4, so Substring returns "12".
+                int length = paramEnd - paramStart;
 
-                value = Source.Substring(paramStart, start);
+                value = Source.Substring(paramStart, length);
             }
             catch
             {
@@ -104,9 +103,9 @@ namespace QuameDex.Helper.Parsers
                 // With "hash=" the -1 drops the character just before it, normally the ';'. For a
                 // in "a=1;b=2;hash=x", paramStart 2 and paramEnd 8 give length 5, so the result is
                 // "1;b=2"; without "hash=" the value runs to the end.
-                int start = paramEnd - paramStart - (paramEnd == Source.Length ? 0 : 1);
+                int length = paramEnd - paramStart - (paramEnd == Source.Length ? 0 : 1);
 
-                value = Source.Substring(paramStart, start);
+                value = Source.Substring(paramStart, length);
             }
             catch
             {
